@@ -1,0 +1,83 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace RECentralServiceLib
+{
+	/// <summary>
+	/// Same Guid and layout as the GraphManagerLib copy; any field change must be made to both.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 8)]
+	[global::System.Runtime.InteropServices.Guid("74D17535-7BC6-4206-9486-505BC255D8F7")]
+	[global::System.Runtime.InteropServices.TypeIdentifier("1c5bc9cc-7490-42dc-b360-c133f736f35e", "RECentralServiceLib.STREAM_PARAM")]
+	public struct STREAM_PARAM
+	{
+		public uint style;
+
+		public uint dwHwEncoderType;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrStreamKey;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrStreamURL;
+
+		/// <summary>
+		/// Lists passed as single BSTR strings.
+		/// </summary>
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrSenderIdArray;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrStreamKeyArray;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrStreamUrlArray;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrFileName;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrReserved;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrInputAudioDevice;
+
+		public int bRecordStream;
+
+		public int lFrameRate;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrAudioDevice;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrSoundCard;
+
+		public int bDeskTopAudioMode;
+
+		public uint nSourceWidth;
+
+		public uint nSourceHeight;
+
+		public uint nSourceFrameRate;
+
+		/// <summary>
+		/// Inline nested struct; its size moves the offset of every field after it.
+		/// </summary>
+		public REC_H264Param h264;
+
+		public uint nRecordSourceFormat;
+
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrDeviceName;
+
+		public int bIsOptimalProfile;
+
+		public int bEnableResetPts;
+
+		public uint nStreamGraphID;
+
+		public int bNeedAudioResampler;
+
+		public int bForceHdr;
+	}
+}
