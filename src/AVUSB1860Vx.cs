@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using GraphManagerLib;
 
 /// <summary>
 /// Plain managed settings record with no layout attributes, so it must never be passed across COM
@@ -148,20 +149,6 @@ public struct PREV_PARAM
 	public long hwndPreviewWindow;
 
 	public int bEnableHdrPreview;
-}
-/// <summary>
-/// Same layout as the Win32 RECT: four ints in left, top, right, bottom order.
-/// </summary>
-[StructLayout(LayoutKind.Sequential)]
-public struct RECT
-{
-	public int Left;
-
-	public int Top;
-
-	public int Right;
-
-	public int Bottom;
 }
 [StructLayout(LayoutKind.Sequential, Pack = 8)]
 [Guid("B1003638-CD84-4552-B9CC-29FECA10C226")]

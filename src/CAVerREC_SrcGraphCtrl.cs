@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Timers;
+using RECentralServiceLib;
 
 /// <summary>
 /// Wraps the source-graph COM object for time-shift MP4 recording. Each method returns false if the

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.IO;
+using CommonUtility;
 
 /// <summary>
 /// Wraps the native DeviceInfoParser library; one native instance per object, created in the

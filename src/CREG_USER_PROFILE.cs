@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GraphManagerLib;
 
 /// <summary>
 ///     AVT 轉檔用 User Profile

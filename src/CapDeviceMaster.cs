@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using CommonUtility;
+using GraphManagerLib;
 
 public class AVER_DEVICE_INFO
 {

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
+using GraphManagerLib;
 
 /// <summary>
 /// Field order and Pack = 8 must match the native type-library struct; reordering or adding fields
@@ -288,6 +289,8 @@ public enum AVER_DEFAULT_LED_STATUS
     AVER_AX310_LED_MODE_WAVE = 0x08C6,
 }
 
+namespace GraphManagerLib
+{
 [StructLayout(LayoutKind.Sequential, Pack = 4)]
 [Guid("F3484D80-6207-4AD6-8712-1795A398DE76")]
 [TypeIdentifier("7b8ec46d-7ce5-4d58-92e6-e00102d78252", "GraphManagerLib.AVER_AUDIO_MIXER_DATA")]
@@ -296,6 +299,7 @@ public struct AVER_AUDIO_MIXER_DATA
     public uint dwOutputType;
     public uint dwExternalVol;
     public uint dwSourceVol;
+}
 }
 
 [StructLayout(LayoutKind.Sequential, Pack = 8)]

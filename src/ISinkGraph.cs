@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using GraphManagerLib;
 
 /// <summary>
 /// COM interop view of the engine's sink graph, the side that renders, mixes, records and streams.

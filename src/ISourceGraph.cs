@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using GraphManagerLib;
 
 /// <summary>
 /// COM interop view of the source graph. It covers capture, time-shift MP4 recording, snapshot

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using GraphManagerLib;
 
 /// <summary>
 /// COM interop view of the source manager. It covers parameters, power suspend and resume, COPP

@@ -2,6 +2,7 @@ namespace AlveTix
 {
     using System;
     using Controllayer;
+    using GraphManagerLib;
     using System.ComponentModel;
     class Program
     {

@@ -1,3 +1,5 @@
+using GraphManagerLib;
+
 namespace Controllayer
 {
     /// <summary>

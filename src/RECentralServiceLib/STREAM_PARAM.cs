@@ -5,6 +5,8 @@ namespace RECentralServiceLib
 {
 	/// <summary>
 	/// Same Guid and layout as the GraphManagerLib copy; any field change must be made to both.
+	/// Field order, types and Pack = 8 fix the native memory layout, so reordering, inserting or
+	/// retyping a field shifts every later offset the COM side reads.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 8)]
 	[global::System.Runtime.InteropServices.Guid("74D17535-7BC6-4206-9486-505BC255D8F7")]
@@ -15,6 +17,10 @@ namespace RECentralServiceLib
 
 		public uint dwHwEncoderType;
 
+		/// <summary>
+		/// Each BStr field is marshalled as a separately allocated BSTR; a null string goes across
+		/// as a null pointer.
+		/// </summary>
 		[MarshalAs(UnmanagedType.BStr)]
 		public string bstrStreamKey;
 
@@ -42,6 +48,9 @@ namespace RECentralServiceLib
 		[MarshalAs(UnmanagedType.BStr)]
 		public string bstrInputAudioDevice;
 
+		/// <summary>
+		/// The b-prefixed int fields are 4-byte Win32-style booleans, not one-byte C# bool.
+		/// </summary>
 		public int bRecordStream;
 
 		public int lFrameRate;
@@ -62,6 +71,7 @@ namespace RECentralServiceLib
 
 		/// <summary>
 		/// Inline nested struct; its size moves the offset of every field after it.
+		/// Embedded by value, so REC_H264Param's own layout shares this struct's offsets.
 		/// </summary>
 		public REC_H264Param h264;
 
