@@ -35,7 +35,7 @@ public sealed class CAVerREC_DeviceService
 		bool ret = false;
 		try
 		{
-            Type classType = Type.GetTypeFromCLSID(new Guid("57959E47-A17E-4C33-A09D-2DDEBF7128FA"));
+            Type classType = CComClass.GetTypeFromCLSID(new Guid("57959E47-A17E-4C33-A09D-2DDEBF7128FA"));
             m_iDeviceCreater = (IDeviceCreater)Activator.CreateInstance(classType);
             ret = true;
 
@@ -169,8 +169,8 @@ public sealed class CAVerREC_DeviceService
 			bool bSupport_MultiVideoOut = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT);
 			bool bSupport_DefaultScreenCapture = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_DEFAULTSCREENCAPTURE);
 
-			// This counting test also accepts the default-screen-capture flag, but the copy loop
-			// below does not. The size computed here must match what the copy loop fills.
+			// The copy loop below applies the same test, so the size computed here matches what
+			// it fills.
 			if ((bSupport_MultiVideoOut_Ex || (bSupport_MultiVideoOut && info.nVideoOutPinCount > 1))
 				|| bSupport_DefaultScreenCapture)
 			{
@@ -198,8 +198,10 @@ public sealed class CAVerREC_DeviceService
 
 			bool bSupport_MultiVideoOut_Ex = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT_EX);
 			bool bSupport_MultiVideoOut = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT);
+			bool bSupport_DefaultScreenCapture = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_DEFAULTSCREENCAPTURE);
 
-			if (bSupport_MultiVideoOut_Ex || (bSupport_MultiVideoOut && info.nVideoOutPinCount > 1))
+			if ((bSupport_MultiVideoOut_Ex || (bSupport_MultiVideoOut && info.nVideoOutPinCount > 1))
+				|| bSupport_DefaultScreenCapture)
             {
 				for (int i = 1; i < info.nVideoOutPinCount; i++)
                 {

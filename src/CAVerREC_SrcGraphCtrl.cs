@@ -26,7 +26,7 @@ public sealed class CAVerREC_SrcGraphCtrl
         try
         {
 
-            Type classType = Type.GetTypeFromCLSID(new Guid("F1298003-0124-42D1-BB30-EF5AC7BA4ACF"));
+            Type classType = CComClass.GetTypeFromCLSID(new Guid("F1298003-0124-42D1-BB30-EF5AC7BA4ACF"));
             m_iSrcGraphCtrl = (ISourceGraphCtrl)Activator.CreateInstance(classType);
             m_bIsCreateInstance = true;
 

@@ -129,10 +129,10 @@ public sealed class CSingleMaster
             devInfo.bstrPnpID = m_strPnpID;
 
             Guid AVerSBE = new Guid("CD81C4F7-849F-4C2C-AC10-B6E483AD610F");
-            // The component is created from its CLSID by late binding. Type.GetTypeFromCLSID
+            // The component is created from its CLSID by late binding. On Windows the platform
             // returns a type even if the class is not registered, so an unregistered component
             // only fails inside CreateInstance, and the outer catch reports that as false.
-            m_iGraphCtrl = (SingleControl)Activator.CreateInstance(Type.GetTypeFromCLSID(AVerSBE));
+            m_iGraphCtrl = (SingleControl)Activator.CreateInstance(CComClass.GetTypeFromCLSID(AVerSBE));
 
             //Get CLSID's interface
             if (m_iGraphCtrl == null)

@@ -40,7 +40,7 @@ public sealed class CSinkMaster
 			avdeviceInfo.bstrPnpID = this.m_strPnpID;
 			// The CLSID selects the COM class; the object must be registered on the machine or
 			// Activator.CreateInstance throws and the outer catch logs it.
-			this.m_iSinkGraph = (ISinkGraph)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("1F5E766F-9A63-417D-8113-E7414F7C6251")));
+			this.m_iSinkGraph = (ISinkGraph)Activator.CreateInstance(CComClass.GetTypeFromCLSID(new Guid("1F5E766F-9A63-417D-8113-E7414F7C6251")));
 			if (this.m_iSinkGraph == null)
 			{
 				return false;

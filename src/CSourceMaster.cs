@@ -27,7 +27,7 @@ public sealed class CSourceMaster
 		try
 		{
 			// The same COM object serves both interfaces, so the manager is obtained by casting.
-			this.m_iSourceGraph = (ISourceGraph)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(CLSID_SOURCE_GRAPH)));
+			this.m_iSourceGraph = (ISourceGraph)Activator.CreateInstance(CComClass.GetTypeFromCLSID(new Guid(CLSID_SOURCE_GRAPH)));
 			this.m_iSourceManager = (ISourceManager)this.m_iSourceGraph;
 			this.m_iSourceGraph.Initialize(this.m_unHWInfo);
 			result = true;

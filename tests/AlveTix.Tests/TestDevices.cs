@@ -1,0 +1,58 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.Json;
+using CaptureService;
+using Xunit;
+
+// The tests share the process's environment and current directory.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Writes device files for the capture service stand-in and starts the built program on them.
+/// </summary>
+static class TestDevices
+{
+    public const string CAPTURE_DISPLAY_NAME = @"@device:pnp:\\?\usb#vid_07ca&pid_0001&mi_00#7&1a2b3c4d&0&0000#{65e8773d}\global";
+
+    public static CaptureDevice Capture(bool bRunning = true, int nWidth = 1920, int nHeight = 1080, bool bHdr = false)
+    {
+        return new CaptureDevice
+        {
+            DisplayName = CAPTURE_DISPLAY_NAME, DeviceName = "HDMI Capture", DriverName = "HDMI Capture Driver",
+            PnpID = @"USB\VID_07CA&PID_0001", IsAVerCapDevice = true, HWInfo = 0x101, Running = bRunning,
+            Width = nWidth, Height = nHeight, FrameRate = 60, Hdr = bHdr
+        };
+    }
+
+    public static string Write(params CaptureDevice[] arDevice)
+    {
+        string strPath = Path.Combine(Path.GetTempPath(), "AlveTix-" + Guid.NewGuid().ToString("N") + ".json");
+        File.WriteAllText(strPath, JsonSerializer.Serialize(arDevice));
+        return strPath;
+    }
+
+    /// <summary>
+    /// Sets the stand-in's device file for this process.
+    /// </summary>
+    public static void Attach(params CaptureDevice[] arDevice)
+    {
+        Environment.SetEnvironmentVariable("CAPTURE_DEVICES", Write(arDevice));
+    }
+
+    /// <summary>
+    /// Runs AlveTix on those devices: its exit code and what it printed.
+    /// </summary>
+    public static (int nExitCode, string strOutput) Run(params CaptureDevice[] arDevice)
+    {
+        ProcessStartInfo objStart = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "AlveTix.dll"));
+        objStart.RedirectStandardOutput = true;
+        objStart.Environment["CAPTURE_DEVICES"] = Write(arDevice);
+        using (Process objProcess = Process.Start(objStart))
+        {
+            string strOutput = objProcess.StandardOutput.ReadToEnd();
+            objProcess.WaitForExit();
+            return (objProcess.ExitCode, strOutput);
+        }
+    }
+}
