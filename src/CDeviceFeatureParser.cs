@@ -40,7 +40,7 @@ public class CDeviceFeatureParser
     {
         // The library is looked up in the current working directory, not the executable's folder,
         // so starting the process elsewhere leaves the parser without an instance.
-        String strDllPath = Directory.GetCurrentDirectory() + "\\DeviceInfoParser.dll";
+        String strDllPath = Path.Combine( Directory.GetCurrentDirectory(), "DeviceInfoParser.dll" );
 
         if ( !File.Exists( strDllPath ) )
         {

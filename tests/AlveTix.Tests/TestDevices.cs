@@ -41,11 +41,29 @@ static class TestDevices
     }
 
     /// <summary>
-    /// Runs AlveTix on those devices: its exit code and what it printed.
+    /// A folder holding the device feature library and a feature file of that content, for the
+    /// program to run in.
+    /// </summary>
+    public static string FeatureFolder(string strFeatures)
+    {
+        string strFolder = Directory.CreateTempSubdirectory("AlveTix-").FullName;
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "DeviceInfoParser.dll"), Path.Combine(strFolder, "DeviceInfoParser.dll"));
+        File.WriteAllText(Path.Combine(strFolder, "DeviceFeature.ini"), strFeatures);
+        return strFolder;
+    }
+
+    /// <summary>
+    /// Runs AlveTix on those devices in that folder: its exit code and what it printed.
     /// </summary>
     public static (int nExitCode, string strOutput) Run(params CaptureDevice[] arDevice)
     {
+        return RunIn(Path.GetTempPath(), arDevice);
+    }
+
+    public static (int nExitCode, string strOutput) RunIn(string strFolder, params CaptureDevice[] arDevice)
+    {
         ProcessStartInfo objStart = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "AlveTix.dll"));
+        objStart.WorkingDirectory = strFolder;
         objStart.RedirectStandardOutput = true;
         objStart.Environment["CAPTURE_DEVICES"] = Write(arDevice);
         using (Process objProcess = Process.Start(objStart))
