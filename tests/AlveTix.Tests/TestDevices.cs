@@ -13,6 +13,16 @@ using Xunit;
 /// </summary>
 static class TestDevices
 {
+    /// <summary>
+    /// Holds what the tests write; removed when the test process ends.
+    /// </summary>
+    private static readonly string m_strRoot = Directory.CreateTempSubdirectory("AlveTix-").FullName;
+
+    static TestDevices()
+    {
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(m_strRoot, true);
+    }
+
     public const string CAPTURE_DISPLAY_NAME = @"@device:pnp:\\?\usb#vid_07ca&pid_0001&mi_00#7&1a2b3c4d&0&0000#{65e8773d}\global";
 
     public static CaptureDevice Capture(bool bRunning = true, int nWidth = 1920, int nHeight = 1080, bool bHdr = false)
@@ -27,7 +37,7 @@ static class TestDevices
 
     public static string Write(params CaptureDevice[] arDevice)
     {
-        string strPath = Path.Combine(Path.GetTempPath(), "AlveTix-" + Guid.NewGuid().ToString("N") + ".json");
+        string strPath = Path.Combine(m_strRoot, Guid.NewGuid().ToString("N") + ".json");
         File.WriteAllText(strPath, JsonSerializer.Serialize(arDevice));
         return strPath;
     }
@@ -46,7 +56,7 @@ static class TestDevices
     /// </summary>
     public static string FeatureFolder(string strFeatures)
     {
-        string strFolder = Directory.CreateTempSubdirectory("AlveTix-").FullName;
+        string strFolder = Directory.CreateDirectory(Path.Combine(m_strRoot, Guid.NewGuid().ToString("N"))).FullName;
         File.Copy(Path.Combine(AppContext.BaseDirectory, "DeviceInfoParser.dll"), Path.Combine(strFolder, "DeviceInfoParser.dll"));
         File.WriteAllText(Path.Combine(strFolder, "DeviceFeature.ini"), strFeatures);
         return strFolder;
@@ -57,7 +67,7 @@ static class TestDevices
     /// </summary>
     public static (int nExitCode, string strOutput) Run(params CaptureDevice[] arDevice)
     {
-        return RunIn(Path.GetTempPath(), arDevice);
+        return RunIn(m_strRoot, arDevice);
     }
 
     public static (int nExitCode, string strOutput) RunIn(string strFolder, params CaptureDevice[] arDevice)
