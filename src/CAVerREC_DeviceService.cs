@@ -153,6 +153,20 @@ public sealed class CAVerREC_DeviceService
     }
 
 	/// <summary>
+	/// Whether a device's output pins beyond the first get entries of their own. Both the count
+	/// and the copy of UpdateDeviceInfoListWithMultiOutPin ask this one test.
+	/// </summary>
+	private static bool HasExtraPinEntries(AVER_DEVICE_CONTROL_INFO info)
+	{
+		bool bSupport_MultiVideoOut_Ex = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT_EX);
+		bool bSupport_MultiVideoOut = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT);
+		bool bSupport_DefaultScreenCapture = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_DEFAULTSCREENCAPTURE);
+
+		return (bSupport_MultiVideoOut_Ex || (bSupport_MultiVideoOut && info.nVideoOutPinCount > 1))
+			|| bSupport_DefaultScreenCapture;
+	}
+
+	/// <summary>
 	/// for get virtual pin device list
 	/// return true success
 	/// if objDeviceInfoList count > 0
@@ -165,14 +179,9 @@ public sealed class CAVerREC_DeviceService
 		//get count
 		foreach (var info in objDeviceInfoList)
 		{
-			bool bSupport_MultiVideoOut_Ex = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT_EX);
-			bool bSupport_MultiVideoOut = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT);
-			bool bSupport_DefaultScreenCapture = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_DEFAULTSCREENCAPTURE);
-
 			// The copy loop below applies the same test, so the size computed here matches what
 			// it fills.
-			if ((bSupport_MultiVideoOut_Ex || (bSupport_MultiVideoOut && info.nVideoOutPinCount > 1))
-				|| bSupport_DefaultScreenCapture)
+			if (HasExtraPinEntries(info))
 			{
 				// A device with n output pins adds n-1 extra entries. For example, 3 pins give 2
 				// extras, so that device takes 3 slots.
@@ -196,12 +205,7 @@ public sealed class CAVerREC_DeviceService
 			newList[index] = info;
 			index++;
 
-			bool bSupport_MultiVideoOut_Ex = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT_EX);
-			bool bSupport_MultiVideoOut = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_MULTIVIDEOOUT);
-			bool bSupport_DefaultScreenCapture = Convert.ToBoolean(info.dwHWInfo & HWINFO_SUPPORT_DEFAULTSCREENCAPTURE);
-
-			if ((bSupport_MultiVideoOut_Ex || (bSupport_MultiVideoOut && info.nVideoOutPinCount > 1))
-				|| bSupport_DefaultScreenCapture)
+			if (HasExtraPinEntries(info))
             {
 				for (int i = 1; i < info.nVideoOutPinCount; i++)
                 {
