@@ -69,7 +69,12 @@ namespace CaptureService
 		/// </summary>
 		public static CaptureDevice Find(string strDisplayName)
 		{
-			CaptureDevice objDevice = Load().FirstOrDefault(d => d.DisplayName == strDisplayName);
+			return Find(Load(), strDisplayName);
+		}
+
+		public static CaptureDevice Find(List<CaptureDevice> listDevice, string strDisplayName)
+		{
+			CaptureDevice objDevice = listDevice.FirstOrDefault(d => d.DisplayName == strDisplayName);
 			if (objDevice == null)
 			{
 				throw new COMException("No capture device: " + strDisplayName, E_NOT_FOUND);

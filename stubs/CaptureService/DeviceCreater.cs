@@ -33,7 +33,7 @@ namespace CaptureService
 
 		public void isDeviceOccupiedByProcess(string bstrDisplayName, out int pbOccupied, out string pbstrProcessName, out string pbstrResult)
 		{
-			CaptureDevice objDevice = CaptureDevices.Find(bstrDisplayName);
+			CaptureDevice objDevice = CaptureDevices.Find(m_listDevice, bstrDisplayName);
 			pbOccupied = Convert.ToInt32(!string.IsNullOrEmpty(objDevice.OccupiedBy));
 			pbstrProcessName = objDevice.OccupiedBy;
 			pbstrResult = "";

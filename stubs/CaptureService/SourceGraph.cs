@@ -1,5 +1,5 @@
-// Stand-in for the capture service's source graph of one device: Initialize keeps the hardware
-// info it is given. Members that no job reaches throw NotSupportedException.
+// Stand-in for the capture service's source graph of one device: Initialize and UnInitialize
+// succeed. Members that no job reaches throw NotSupportedException.
 using System;
 using System.Runtime.InteropServices;
 using GraphManagerLib;
@@ -9,16 +9,15 @@ namespace CaptureService
 	[Guid(CSourceMaster.CLSID_SOURCE_GRAPH)]
 	public class SourceGraph : ISourceGraph, ISourceManager
 	{
-		private uint m_unHWInfo;
-
+		/// <summary>
+		/// Nothing of the source graph is asked after it, so it keeps nothing.
+		/// </summary>
 		public void Initialize(uint dwHWInfo)
 		{
-			m_unHWInfo = dwHWInfo;
 		}
 
 		public void UnInitialize()
 		{
-			m_unHWInfo = 0;
 		}
 
 		void ISourceGraph.CreateGraph(int nGraphMode, SOURCE_PARAM SourceParam) => throw new NotSupportedException();
