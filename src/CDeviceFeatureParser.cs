@@ -38,9 +38,9 @@ public class CDeviceFeatureParser
 
     public CDeviceFeatureParser()
     {
-        // The library is looked up in the current working directory, not the executable's folder,
-        // so starting the process elsewhere leaves the parser without an instance.
-        String strDllPath = Path.Combine( Directory.GetCurrentDirectory(), "DeviceInfoParser.dll" );
+        // The library is looked up in the executable's folder, where it is loaded from, whatever
+        // the current working directory is.
+        String strDllPath = Path.Combine( AppContext.BaseDirectory, "DeviceInfoParser.dll" );
 
         if ( !File.Exists( strDllPath ) )
         {
@@ -836,8 +836,9 @@ public class CDeviceFeatureParser
                         objRst = Convert.ToBoolean( 0 );
                         return (T)objRst;
 
+                    // A color-range value of 0, 1 or 2; a device without the key takes 2.
                     case DeviceFeature.AUTO_COLOR_RANGE_BY_DEVICE:
-                        objRst = Convert.ToBoolean( 0 );
+                        objRst = 2;
                         return (T)objRst;
 
                     case DeviceFeature.STREAMING_KIT:
@@ -947,7 +948,6 @@ public class CDeviceFeatureParser
                 case DeviceFeature.IS_SUPPORT_AUTO_COLOR_RANGE:
                 case DeviceFeature.IS_SUPPORT_COLOR_RANGE_CHANGE:
                 case DeviceFeature.HAS_COMPONENT_INPUT:
-                case DeviceFeature.AUTO_COLOR_RANGE_BY_DEVICE:
                 case DeviceFeature.STREAMING_KIT:
                 case DeviceFeature.IS_MICROPHONE:
                 case DeviceFeature.IS_MOTION_DETECTION_VIDEO_BITRATE:
@@ -984,6 +984,7 @@ public class CDeviceFeatureParser
 
                 case DeviceFeature.COMPATIBILITY_TYPE:
                 case DeviceFeature.LED_PAGE_TYPE:
+                case DeviceFeature.AUTO_COLOR_RANGE_BY_DEVICE:
                     // Decimal text, so a stored "1300" matches CompatibilityType.USB30 directly
                     // when the caller casts the int to that enum.
                     objRst = Convert.ToInt32(objRst);
@@ -1004,10 +1005,8 @@ public class CDeviceFeatureParser
 
                 case DeviceFeature.DEFAULT_TAB_INDEX:
                 case DeviceFeature.DECODER_DESCRIPTION:
-                case DeviceFeature.OPEN_BUFFER_SWITCH:
                 case DeviceFeature.USE_ORIGINAL_PROP:
                 case DeviceFeature.DEFAULT_FPS:
-                case DeviceFeature.RESET_AUDIO_MIXER:
                 case DeviceFeature.FIX_AUDIO_PTS_JUMP:
                 case DeviceFeature.REDUCE_FPS_WITH_INTERLACE:
                 case DeviceFeature.SPEED_TEST_BIT:
@@ -1015,6 +1014,13 @@ public class CDeviceFeatureParser
                     // Parsed as base-16 signed 32-bit values, so "A" becomes 10 and "FFFFFFFF"
                     // becomes -1 through two's complement rather than throwing.
                     objRst = Convert.ToInt32((string)objRst, 16);
+                    break;
+
+                case DeviceFeature.OPEN_BUFFER_SWITCH:
+                case DeviceFeature.RESET_AUDIO_MIXER:
+                    // Switches stored as base-16 numbers, read as bool like their false default:
+                    // any nonzero value is true.
+                    objRst = Convert.ToBoolean(Convert.ToInt32((string)objRst, 16));
                     break;
 
                 case DeviceFeature.SUPPORT_HDCP_VERSION:

@@ -3,8 +3,8 @@
  * calls, which this machine does not have. The project's build compiles it with the machine's C
  * compiler into a shared library named DeviceInfoParser.dll beside the program.
  *
- * It reads the feature file DeviceFeature.ini from the current directory when an instance is
- * created. The format:
+ * It reads its feature file DeviceFeature.ini when an instance is created: the one in the current
+ * directory, else the one beside the library itself. The format:
  *   [vid_07ca&pid_0001]       a section per device id
  *   IsWebCam=False            key=value lines of that device; the keys are the Description texts
  *                             of CDeviceFeatureParser.DeviceFeature
@@ -12,7 +12,9 @@
  *   values are trimmed.
  * A device is the first section whose id appears in the display name, in any letter case.
  */
+#define _GNU_SOURCE
 #include <ctype.h>
+#include <dlfcn.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -62,10 +64,23 @@ static int CopyOut(const char *str, char *strValue, int nMaxSize)
     return 1;
 }
 
+/* The feature file of the current directory, else the one in the folder this library was loaded from. */
+static FILE *OpenFeatureFile(void)
+{
+    Dl_info objInfo;
+    char strPath[4096];
+    const char *strFolderEnd;
+    FILE *pFile = fopen(FEATURE_FILE, "r");
+    if (pFile != NULL || dladdr((void *)OpenFeatureFile, &objInfo) == 0 || (strFolderEnd = strrchr(objInfo.dli_fname, '/')) == NULL)
+        return pFile;
+    snprintf(strPath, sizeof(strPath), "%.*s/%s", (int)(strFolderEnd - objInfo.dli_fname), objInfo.dli_fname, FEATURE_FILE);
+    return fopen(strPath, "r");
+}
+
 void *CreateInstance(void)
 {
     INSTANCE *pInstance = calloc(1, sizeof(INSTANCE));
-    FILE *pFile = fopen(FEATURE_FILE, "r");
+    FILE *pFile = OpenFeatureFile();
     char strLine[4096];
     if (pFile == NULL)
         return pInstance;

@@ -20,6 +20,8 @@ public class FeatureDatabaseTests : IDisposable
         "RebuildDueTime=10\n" +
         "DefaultTabIndex=FFFFFFFE\n" +
         "CompatibilityType=1300\n" +
+        "OpenBufferSwitch=1\n" +
+        "AutoColorRangeByDevice=1\n" +
         "\n" +
         "[VID_046D&PID_0825]\n" +
         "IsWebCam=True\n" +
@@ -45,6 +47,7 @@ public class FeatureDatabaseTests : IDisposable
         objCapture.DisplayName = CAPTURE_NAME;
         CaptureDevice objWebcam = new CaptureDevice { DisplayName = WEBCAM_NAME, DeviceName = "USB Webcam", HWInfo = 0x200000 };
 
+        // The program runs in a folder of its feature file alone; the library is beside the program.
         string strOutput = TestDevices.RunIn(TestDevices.FeatureFolder(FEATURES), objCapture, objWebcam).strOutput;
 
         Assert.DoesNotContain("DeviceInfoParser.dll does not exist.", strOutput);
@@ -62,12 +65,16 @@ public class FeatureDatabaseTests : IDisposable
         Assert.Equal(1300, objParser.GetDeviceInfo<int>(CAPTURE_NAME, CDeviceFeatureParser.DeviceFeature.COMPATIBILITY_TYPE));
         Assert.Equal("HDMI Capture", objParser.GetDeviceInfo<string>(CAPTURE_NAME, CDeviceFeatureParser.DeviceFeature.DEVICE_NAME));
         Assert.Equal(new[] { "vid_07ca&pid_0001", "vid_046d&pid_0825" }, objParser.GetAllDeviceList());
+        Assert.True(objParser.GetDeviceInfo<bool>(CAPTURE_NAME, CDeviceFeatureParser.DeviceFeature.OPEN_BUFFER_SWITCH));
+        Assert.Equal(1, objParser.GetDeviceInfo<int>(CAPTURE_NAME, CDeviceFeatureParser.DeviceFeature.AUTO_COLOR_RANGE_BY_DEVICE));
 
         // Keys the webcam lacks take the parser's own defaults.
         Assert.Equal(-1, objParser.GetDeviceInfo<int>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.DEFAULT_TAB_INDEX));
         Assert.True(objParser.GetDeviceInfo<bool>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.SHOW_AUTO));
         Assert.Equal(4u, objParser.GetDeviceInfo<uint>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.SUPPORT_VIDEO_FORMAT));
         Assert.Equal("", objParser.GetDeviceInfo<string>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.DEVICE_NAME));
+        Assert.False(objParser.GetDeviceInfo<bool>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.OPEN_BUFFER_SWITCH));
+        Assert.Equal(2, objParser.GetDeviceInfo<int>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.AUTO_COLOR_RANGE_BY_DEVICE));
     }
 
     [Fact]
@@ -103,17 +110,5 @@ public class FeatureDatabaseTests : IDisposable
         Assert.False(objParser.GetDeviceInfo<bool>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.IS_U3_DEVICE));
         Assert.Equal(0u, objParser.GetDeviceInfo<uint>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.REBUILD_DUETIME));
         Assert.Null(objParser.GetDeviceInfo<string>(WEBCAM_NAME, CDeviceFeatureParser.DeviceFeature.DECODER2HDR));
-    }
-
-    [Fact]
-    public void AnswersAreEmptyWithoutTheLibraryInTheCurrentDirectory()
-    {
-        string strFolder = TestDevices.FeatureFolder(FEATURES);
-        File.Delete(Path.Combine(strFolder, "DeviceInfoParser.dll"));
-        Directory.SetCurrentDirectory(strFolder);
-        CDeviceFeatureParser objParser = new CDeviceFeatureParser();
-
-        Assert.Equal("", objParser.GetDeviceInfo(CAPTURE_NAME, "IsU3Device"));
-        Assert.Empty(objParser.GetAllDeviceList());
     }
 }

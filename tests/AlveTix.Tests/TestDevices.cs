@@ -51,13 +51,11 @@ static class TestDevices
     }
 
     /// <summary>
-    /// A folder holding the device feature library and a feature file of that content, for the
-    /// program to run in.
+    /// A folder holding a device feature file of that content, for the program to run in.
     /// </summary>
     public static string FeatureFolder(string strFeatures)
     {
         string strFolder = Directory.CreateDirectory(Path.Combine(m_strRoot, Guid.NewGuid().ToString("N"))).FullName;
-        File.Copy(Path.Combine(AppContext.BaseDirectory, "DeviceInfoParser.dll"), Path.Combine(strFolder, "DeviceInfoParser.dll"));
         File.WriteAllText(Path.Combine(strFolder, "DeviceFeature.ini"), strFeatures);
         return strFolder;
     }
