@@ -11,6 +11,8 @@ public class ProfileTests
         objProfile.strProfileName = "Evening";
         objProfile.nVideoBitrate = 6000;
         objProfile.bOptimalProfile = true;
+        objProfile.nResolutionMode = 1;
+        objProfile.strUserBrocastID = "broadcast-1";
         objProfile.eStreamService = (STREAM_SERVICE)2;
         objProfile.MultiStreamIDList.Add("1");
         objProfile.AllStreamKeyUrlInfo.GetStreamId = "7";
@@ -22,6 +24,8 @@ public class ProfileTests
         Assert.Equal("Evening", objCopy.strProfileName);
         Assert.Equal(6000, objCopy.nVideoBitrate);
         Assert.True(objCopy.bOptimalProfile);
+        Assert.Equal(1, objCopy.nResolutionMode);
+        Assert.Equal("broadcast-1", objCopy.strUserBrocastID);
         Assert.Equal((STREAM_SERVICE)2, objCopy.eStreamService);
         Assert.Equal("7", objCopy.AllStreamKeyUrlInfo.GetStreamId);
         Assert.Equal(new List<string> { "rtmp://localhost/live" }, objCopy.AllStreamKeyUrlInfo.StreamUrlList);
