@@ -166,13 +166,16 @@ public sealed class CSingleMaster
                 if (IsAudioDevice)
                     graph_type = GRAPH_TYPE.GRAPH_TYPE_AUDIO_CAPTURE;
                 // A failure inside Initialize is caught here on its own so that it is logged as an
-                // initialization failure. The interfaces stay assigned even then, so later
-                // wrappers can still reach a component that was never initialized.
+                // initialization failure. The interfaces are dropped then, so later wrappers see
+                // null interfaces and return false.
                 m_iGraphCtrl.Initialize(devInfo, graph_type, out pdwHWInfo);
             }
             catch (Exception)
             {
                 Console.WriteLine("Initialize ISingleGraph is Fail.");
+                m_iFilterCtrl = null;
+                m_iDeviceCtrl = null;
+                m_iGraphCtrl = null;
                 return false;
             }
 
@@ -210,7 +213,7 @@ public sealed class CSingleMaster
             // The out parameter must be assigned on every path, so the failure path hands back
             // IntPtr.Zero for callers to test.
             pSourceGraph = IntPtr.Zero;
-            Console.WriteLine("GetSbeSourceGraphInstance fail!", ex);
+            Console.WriteLine("GetSbeSourceGraphInstance fail! {0}", ex);
         }
         return bSuccess;
     }
@@ -2691,11 +2694,9 @@ public sealed class CSingleMaster
         {
             if (m_iDeviceCtrl != null)
             {
-                // Success is set even when the device interface is missing, in which case the host
-                // path is left unchanged.
                 m_iDeviceCtrl.GetDeviceHostPath(out strHostPath);
+                bSuccess = true;
             }
-            bSuccess = true;
         }
         catch (System.Exception ex)
         {

@@ -57,11 +57,13 @@ public sealed class CSinkMaster
 			try
 			{
 				// Initialize failures return false silently here, unlike creation failures, which
-				// are logged.
+				// are logged. The interfaces are dropped then, so later wrappers return false.
 				this.m_iSinkGraph.Initialize(avdeviceInfo, out aver_DEVICE_CAP);
 			}
 			catch (Exception)
 			{
+				this.m_iSinkManager = null;
+				this.m_iSinkGraph = null;
 				return false;
 			}
 			// The capability flags are kept as a raw uint and exposed through HWInfo; they stay 0
@@ -95,9 +97,7 @@ public sealed class CSinkMaster
 		{
 			result = false;
 			pSourceGraph = default(IntPtr);
-			// The exception is passed as a format argument, but the string has no placeholder, so
-			// only the fixed text is printed.
-			Console.WriteLine("GetSbeSourceGraphInstance fail!", ex);
+			Console.WriteLine("GetSbeSourceGraphInstance fail! {0}", ex);
 		}
 		return result;
 	}
