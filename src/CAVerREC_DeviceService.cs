@@ -73,8 +73,8 @@ public sealed class CAVerREC_DeviceService
 				// If the holder's name contains this process's own name, it is cleared, so a
 				// device held by this process reads as held by an uncertain process rather than by
 				// itself.
-				string buildName = Process.GetCurrentProcess().ProcessName;
-				if (buildName.Length > 0 && name.Contains(buildName))
+				string strOwnProcessName = Process.GetCurrentProcess().ProcessName;
+				if (strOwnProcessName.Length > 0 && name.Contains(strOwnProcessName))
 					name = "";
 			}
 			catch (Exception e) { }

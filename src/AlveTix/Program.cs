@@ -44,7 +44,7 @@ namespace AlveTix
                 Console.Out.WriteLine("EXCEPTION AVerRECService fail !!! : {0}", e);
             }
             // Built once and reused for every device's feature lookups.
-            CDeviceFeatureParser cDeviceFeatureController = new CDeviceFeatureParser();
+            CDeviceFeatureParser cDeviceFeatureParser = new CDeviceFeatureParser();
 
             foreach (AVER_DEVICE_CONTROL_INFO objDevice in objDeviceInfoList ?? new AVER_DEVICE_CONTROL_INFO[0])
             {
@@ -64,9 +64,9 @@ namespace AlveTix
                 cInfo.unHWInfo              = objDevice.dwHWInfo;
                 cInfo.bIsAVerCapDevice      = Convert.ToBoolean(objDevice.bIsAVerCapDevice);
                 //Check if it is in webcam list.
-                cInfo.bIsInListWebcam       = cDeviceFeatureController.GetDeviceInfo<Boolean>(cInfo.strDisplayName, CDeviceFeatureParser.DeviceFeature.IS_WEBCAM);
+                cInfo.bIsInListWebcam       = cDeviceFeatureParser.GetDeviceInfo<Boolean>(cInfo.strDisplayName, CDeviceFeatureParser.DeviceFeature.IS_WEBCAM);
                 // Feature flags are looked up by display name, not device name.
-                cInfo.bNotSupportSingle     = cDeviceFeatureController.GetDeviceInfo<Boolean>(cInfo.strDisplayName, CDeviceFeatureParser.DeviceFeature.NOT_SUPPORT_SINGLE);
+                cInfo.bNotSupportSingle     = cDeviceFeatureParser.GetDeviceInfo<Boolean>(cInfo.strDisplayName, CDeviceFeatureParser.DeviceFeature.NOT_SUPPORT_SINGLE);
 
                 Console.WriteLine("EnumDevice: DeviceName = {0}, DisplayName = {1}, DriverName = {2}, PnpId = {3}, HWInfo = {4}, IsAVerCapDevice = {5}, IsInListWebcam = {6}, NotSupportSingle = {7}",
                     cInfo.strDeviceName, cInfo.strDisplayName, cInfo.strDriverName, cInfo.strPnpID,
@@ -99,21 +99,21 @@ namespace AlveTix
 
                     VIDEO_INFO videoInfo = new VIDEO_INFO();
                     Console.WriteLine("before GetVideoInfo !!!!!!!!!!!");
-                    bool getVideinfo = objCapDevice.GetVideoInfo(ref videoInfo);
-                    Console.WriteLine("after GetVideoInfo result = {0}", getVideinfo);
+                    bool bGotVideoInfo = objCapDevice.GetVideoInfo(ref videoInfo);
+                    Console.WriteLine("after GetVideoInfo result = {0}", bGotVideoInfo);
                     Console.WriteLine("video width = {0}, video height = {1}, hdr = {2}", videoInfo.lWidth, videoInfo.lHeight, videoInfo.bHdr);
 					
                     Console.WriteLine("before IsDeviceRunning !!!!!!");
                     bool isDeviceRunning = false;
 					// The return value reports whether the query succeeded; isDeviceRunning
 					// carries the actual running state, and both must be true.
-					bool DevicestRunning = objCapDevice.IsDeviceRunning(ref isDeviceRunning);
-                    Console.WriteLine("after IsDeviceRunning result = {0}, isRunning = {1}", DevicestRunning, isDeviceRunning);
+					bool bGotRunningState = objCapDevice.IsDeviceRunning(ref isDeviceRunning);
+                    Console.WriteLine("after IsDeviceRunning result = {0}, isRunning = {1}", bGotRunningState, isDeviceRunning);
 
 
                     // A device counts only when the format query succeeded, the running query
                     // succeeded and the device is running.
-                    if (getVideinfo && DevicestRunning && isDeviceRunning)
+                    if (bGotVideoInfo && bGotRunningState && isDeviceRunning)
                     {
                         // A zero width or height means no live signal, even on a running device.
                         if (isDeviceRunning && videoInfo.lWidth != 0 && videoInfo.lHeight != 0)
