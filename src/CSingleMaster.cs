@@ -128,11 +128,11 @@ public sealed class CSingleMaster
             devInfo.bstrDisplayName = m_strDisplayName;
             devInfo.bstrPnpID = m_strPnpID;
 
-            Guid AVerSBE = new Guid("CD81C4F7-849F-4C2C-AC10-B6E483AD610F");
+            Guid clsidSingleControl = new Guid("CD81C4F7-849F-4C2C-AC10-B6E483AD610F");
             // The component is created from its CLSID by late binding. On Windows the platform
             // returns a type even if the class is not registered, so an unregistered component
             // only fails inside CreateInstance, and the outer catch reports that as false.
-            m_iGraphCtrl = (SingleControl)Activator.CreateInstance(CComClass.GetTypeFromCLSID(AVerSBE));
+            m_iGraphCtrl = (SingleControl)Activator.CreateInstance(CComClass.GetTypeFromCLSID(clsidSingleControl));
 
             //Get CLSID's interface
             if (m_iGraphCtrl == null)
@@ -366,7 +366,7 @@ public sealed class CSingleMaster
                 // Any nonzero result from the native side counts as a dropped frame, following
                 // Convert.ToBoolean.
                 Int32 result = -1;
-                m_iGraphCtrl.IsFrameDropDuringRecord(((uint)nGraphID), out result);
+                m_iGraphCtrl.IsFrameDropDuringRecord((uint)nGraphID, out result);
                 bIsDrop = Convert.ToBoolean(result);
                 bSuccess = true;
             }
@@ -792,8 +792,7 @@ public sealed class CSingleMaster
             if (m_iDeviceCtrl != null)
             {
                 // The relink flag becomes 0 or 1 for the native interface.
-                int relink = Convert.ToInt32(bRelink);
-                m_iDeviceCtrl.SetDeviceRelinkMode(relink);
+                m_iDeviceCtrl.SetDeviceRelinkMode(Convert.ToInt32(bRelink));
                 bSuccess = true;
             }
         }
@@ -1808,22 +1807,20 @@ public sealed class CSingleMaster
 
                 // The firmware version fields are fixed-size byte arrays. They are decoded with
                 // the system ANSI code page, and the trailing NUL padding is trimmed.
-                string strPackageFWVersion = Encoding.Default.GetString(tagInfo.byPackageFWVersion);
-                string tmpPackageFWVersion = strPackageFWVersion.Trim('\0');
+                string strPackageFWVersion = Encoding.Default.GetString(tagInfo.byPackageFWVersion).Trim('\0');
 
-                string strFWVersion = Encoding.Default.GetString(tagInfo.byFWVersion);
-                string tmpFWVersion = strFWVersion.Trim('\0');
+                string strFWVersion = Encoding.Default.GetString(tagInfo.byFWVersion).Trim('\0');
 
                 // The result is "package;firmware" when a firmware version is present, otherwise
                 // the package version alone. For example, package "1.2" and firmware "3.4" give
                 // "1.2;3.4".
-                if (!string.IsNullOrEmpty(tmpFWVersion))
+                if (!string.IsNullOrEmpty(strFWVersion))
                 {
-                    strVersion = tmpPackageFWVersion + ";" + tmpFWVersion;
+                    strVersion = strPackageFWVersion + ";" + strFWVersion;
                 }
                 else
                 {
-                    strVersion = tmpPackageFWVersion;
+                    strVersion = strPackageFWVersion;
                 }
                 bSuccess = true;
             }
@@ -1850,9 +1847,7 @@ public sealed class CSingleMaster
 
                 // The serial number is also a NUL-padded byte array decoded with the system ANSI
                 // code page.
-                string strNumber = Encoding.Default.GetString(tagInfo.bySerialNum);
-                string tmpNumber = strNumber.Trim('\0');
-                strSerialNumber = tmpNumber;
+                strSerialNumber = Encoding.Default.GetString(tagInfo.bySerialNum).Trim('\0');
                 bSuccess = true;
             }
         }
@@ -1963,8 +1958,7 @@ public sealed class CSingleMaster
             if (m_iGraphCtrl != null)
             {                
                 // The HDCP flag becomes 0 or 1 for the native interface.
-                int Enable = Convert.ToInt32(bEnable);                
-                m_iGraphCtrl.SetHDCPMode(Enable);
+                m_iGraphCtrl.SetHDCPMode(Convert.ToInt32(bEnable));
                 bSuccess = true;
             }
         }
@@ -1983,10 +1977,10 @@ public sealed class CSingleMaster
         {
             if (m_iGraphCtrl != null)
             {
-                int Enable = 0;
-                m_iGraphCtrl.GetHDCPMode(out Enable);
+                int nEnable = 0;
+                m_iGraphCtrl.GetHDCPMode(out nEnable);
                 // Any nonzero native value means HDCP mode is on.
-                bEnable = Convert.ToBoolean(Enable);
+                bEnable = Convert.ToBoolean(nEnable);
                 bSuccess = true;
             }
         }
@@ -2052,12 +2046,12 @@ public sealed class CSingleMaster
             {
                 // The YUY2 starting value is overwritten by the out parameter and only matters to
                 // the compiler.
-                SOURCE_VIDEO_FORMAT tmpFormat = SOURCE_VIDEO_FORMAT.SOURCE_FORMAT_YUY2;
-                m_iDeviceCtrl.GetVideoFormat(out tmpFormat);
+                SOURCE_VIDEO_FORMAT eFormat = SOURCE_VIDEO_FORMAT.SOURCE_FORMAT_YUY2;
+                m_iDeviceCtrl.GetVideoFormat(out eFormat);
                 bSuccess = true;
                 // The format is copied out only after the call succeeds, so a failed query leaves
                 // the caller's value as it was.
-                nFormat = (uint)tmpFormat;
+                nFormat = (uint)eFormat;
             }
         }
         catch (System.Exception e)
@@ -2075,8 +2069,7 @@ public sealed class CSingleMaster
             if (m_iGraphCtrl != null)
             {
                 // The PTS buffer flag becomes 0 or 1 for the native interface.
-                int Enable = Convert.ToInt32(bEnable);
-                m_iGraphCtrl.SetPtsBufferStatus(Enable);
+                m_iGraphCtrl.SetPtsBufferStatus(Convert.ToInt32(bEnable));
                 bSuccess = true;
             }
         }
@@ -2117,8 +2110,7 @@ public sealed class CSingleMaster
             if (m_iGraphCtrl != null)
             {
                 // The enable flag becomes 0 or 1; the mode and level are passed through unchanged.
-                int iEnable = Convert.ToInt32(bEnable);
-                m_iGraphCtrl.SetFaceBeautyParam(iEnable, unMode, nLevel);
+                m_iGraphCtrl.SetFaceBeautyParam(Convert.ToInt32(bEnable), unMode, nLevel);
                 bSuccess = true;
             }
         }
@@ -2202,8 +2194,7 @@ public sealed class CSingleMaster
             if (m_iGraphCtrl != null)
             {
                 // The flag becomes 0 or 1 for the native side, as with the other boolean settings.
-                int fixAudioPtsJump = Convert.ToInt32(bFixAudioPtsJump);
-                m_iGraphCtrl.SetMergeAudioInfo(objAudioData, fixAudioPtsJump);
+                m_iGraphCtrl.SetMergeAudioInfo(objAudioData, Convert.ToInt32(bFixAudioPtsJump));
                 bSuccess = true;
             }
         }
@@ -2435,10 +2426,8 @@ public sealed class CSingleMaster
                 GCHandle gch = GCHandle.Alloc(arrayBuffer, GCHandleType.Pinned);
                 try
                 {
-                    // The variable name does not matter; this is the address of the first byte of
-                    // the pinned array.
-                    IntPtr pGuid = gch.AddrOfPinnedObject();
-                    Int64 lBuffer = pGuid.ToInt64();
+                    IntPtr pBuffer = gch.AddrOfPinnedObject();
+                    Int64 lBuffer = pBuffer.ToInt64();
                     m_iDeviceCtrl.GetDefSupportFrameRate(nWidth, nHeight, lBuffer);
                     bSuccess = true;
                 }
@@ -2493,8 +2482,8 @@ public sealed class CSingleMaster
                 GCHandle gch = GCHandle.Alloc(arrayBuffer, GCHandleType.Pinned);
                 try
                 {
-                    IntPtr pGuid = gch.AddrOfPinnedObject();
-                    Int64 lBuffer = pGuid.ToInt64();
+                    IntPtr pBuffer = gch.AddrOfPinnedObject();
+                    Int64 lBuffer = pBuffer.ToInt64();
                     m_iGraphCtrl.GetSupportResolution(lBuffer);
                     bSuccess = true;
                 }
@@ -2547,8 +2536,8 @@ public sealed class CSingleMaster
                 GCHandle gch = GCHandle.Alloc(arrayBuffer, GCHandleType.Pinned);
                 try
                 {
-                    IntPtr pGuid = gch.AddrOfPinnedObject();
-                    Int64 lBuffer = pGuid.ToInt64();
+                    IntPtr pBuffer = gch.AddrOfPinnedObject();
+                    Int64 lBuffer = pBuffer.ToInt64();
                     m_iGraphCtrl.GetSupportFrameRate(nWidth, nHeight, lBuffer);
                     bSuccess = true;
                 }
@@ -2752,8 +2741,7 @@ public sealed class CSingleMaster
             if (m_iGraphCtrl != null)
             {
                 // A value of 1 stops the render present and 0 resumes it.
-                int stop = Convert.ToInt32(bStop);
-                m_iGraphCtrl.StopVideoRenderPresent(stop);
+                m_iGraphCtrl.StopVideoRenderPresent(Convert.ToInt32(bStop));
             }
             bSuccess = true;
         }
