@@ -34,10 +34,10 @@ public sealed class CSinkMaster
 		}
 		try
 		{
-			AVDeviceInfo avdeviceInfo = default(AVDeviceInfo);
-			avdeviceInfo.bstrDeviceName = this.m_strDeviceName;
-			avdeviceInfo.bstrDisplayName = this.m_strDisplayName;
-			avdeviceInfo.bstrPnpID = this.m_strPnpID;
+			AVDeviceInfo devInfo = default(AVDeviceInfo);
+			devInfo.bstrDeviceName = this.m_strDeviceName;
+			devInfo.bstrDisplayName = this.m_strDisplayName;
+			devInfo.bstrPnpID = this.m_strPnpID;
 			// The CLSID selects the COM class; the object must be registered on the machine or
 			// Activator.CreateInstance throws and the outer catch logs it.
 			this.m_iSinkGraph = (ISinkGraph)Activator.CreateInstance(CComClass.GetTypeFromCLSID(new Guid("1F5E766F-9A63-417D-8113-E7414F7C6251")));
@@ -53,12 +53,12 @@ public sealed class CSinkMaster
 			{
 				return false;
 			}
-			AVER_DEVICE_CAP aver_DEVICE_CAP;
+			AVER_DEVICE_CAP pdwHWInfo;
 			try
 			{
 				// Initialize failures return false silently here, unlike creation failures, which
 				// are logged. The interfaces are dropped then, so later wrappers return false.
-				this.m_iSinkGraph.Initialize(avdeviceInfo, out aver_DEVICE_CAP);
+				this.m_iSinkGraph.Initialize(devInfo, out pdwHWInfo);
 			}
 			catch (Exception)
 			{
@@ -68,7 +68,7 @@ public sealed class CSinkMaster
 			}
 			// The capability flags are kept as a raw uint and exposed through HWInfo; they stay 0
 			// if initialization never reached this point.
-			this.m_unHWInfo = (uint)aver_DEVICE_CAP;
+			this.m_unHWInfo = (uint)pdwHWInfo;
 			result = true;
 		}
 		catch (Exception ex)
@@ -88,9 +88,9 @@ public sealed class CSinkMaster
 		bool result = false;
 		try
 		{
-			long value = 0L;
-			this.m_iSinkGraph.GetSbeSourceGraphInstance(out value);
-			pSourceGraph = new IntPtr(value);
+			long lSourceGraph = 0;
+			this.m_iSinkGraph.GetSbeSourceGraphInstance(out lSourceGraph);
+			pSourceGraph = new IntPtr(lSourceGraph);
 			result = true;
 		}
 		catch (Exception ex)
@@ -133,12 +133,12 @@ public sealed class CSinkMaster
 			{
 				this.m_iSinkGraph.CreateGraph(nGraphMode, objGraphParam);
 				result = true;
-				rlErrCode = 0L;
+				rlErrCode = 0;
 			}
 		}
 		catch (Exception ex)
 		{
-			rlErrCode = (long)ex.HResult;
+			rlErrCode = ex.HResult;
 		}
 		return result;
 	}
@@ -152,12 +152,12 @@ public sealed class CSinkMaster
 			{
 				this.m_iSinkGraph.CreateSubGraphRecord((uint)nGraphMode, objGraphParam);
 				result = true;
-				rlErrCode = 0L;
+				rlErrCode = 0;
 			}
 		}
 		catch (Exception ex)
 		{
-			rlErrCode = (long)ex.HResult;
+			rlErrCode = ex.HResult;
 		}
 		return result;
 	}
@@ -176,21 +176,21 @@ public sealed class CSinkMaster
 			{
 				if (nNumberOfStreamEncoder <= 1)
 				{
-					this.m_iSinkGraph.CloseSubGraphRecord(0U, (uint)nGraphMode);
+					this.m_iSinkGraph.CloseSubGraphRecord(0, (uint)nGraphMode);
 				}
 				else if (nNumberOfStreamEncoder < 1)
 				{
-					this.m_iSinkGraph.CloseSubGraphRecord(0U, (uint)nGraphMode);
+					this.m_iSinkGraph.CloseSubGraphRecord(0, (uint)nGraphMode);
 				}
 				else
 				{
 					// Example: nNumberOfStreamEncoder = 3 closes encoder indices 0, 1 and 2 for
 					// the given graph mode.
-					for (uint num = 0U; num < (uint)nNumberOfStreamEncoder; num += 1U)
+					for (uint nIndex = 0; nIndex < nNumberOfStreamEncoder; ++nIndex)
 					{
 						try
 						{
-							this.m_iSinkGraph.CloseSubGraphRecord(num, (uint)nGraphMode);
+							this.m_iSinkGraph.CloseSubGraphRecord(nIndex, (uint)nGraphMode);
 						}
 						catch (Exception)
 						{
@@ -240,7 +240,7 @@ public sealed class CSinkMaster
 		}
 		catch (Exception ex)
 		{
-			rlErrCode = (long)ex.HResult;
+			rlErrCode = ex.HResult;
 		}
 		return result;
 	}
@@ -283,24 +283,24 @@ public sealed class CSinkMaster
 
 	public bool IsSinkGraphReady()
 	{
-		bool flag = false;
+		bool bReady = false;
 		try
 		{
-			int num = 0;
+			int nReady = 0;
 			if (this.m_iSinkGraph != null)
 			{
-				this.m_iSinkGraph.IsSinkGraphReady(out num);
+				this.m_iSinkGraph.IsSinkGraphReady(out nReady);
 				// The native flag is an int, and any nonzero value counts as ready.
-				if (Convert.ToBoolean(num))
+				if (Convert.ToBoolean(nReady))
 				{
-					flag = true;
+					bReady = true;
 				}
 			}
 		}
 		catch (Exception)
 		{
 		}
-		return flag;
+		return bReady;
 	}
 
 	/// <summary>
@@ -315,9 +315,9 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				int num = -1;
-				this.m_iSinkGraph.IsFrameDropDuringRecord((uint)nGraphID, out num);
-				bIsDrop = Convert.ToBoolean(num);
+				int nDrop = -1;
+				this.m_iSinkGraph.IsFrameDropDuringRecord((uint)nGraphID, out nDrop);
+				bIsDrop = Convert.ToBoolean(nDrop);
 				result = true;
 			}
 		}
@@ -336,12 +336,12 @@ public sealed class CSinkMaster
 		bool result = false;
 		try
 		{
-			int num = 0;
+			int nRecording = 0;
 			if (this.m_iSinkGraph != null)
 			{
-				this.m_iSinkGraph.IsRecording(out num);
+				this.m_iSinkGraph.IsRecording(out nRecording);
 				result = true;
-				bIsRecording = Convert.ToBoolean(num);
+				bIsRecording = Convert.ToBoolean(nRecording);
 			}
 		}
 		catch (Exception)
@@ -355,12 +355,12 @@ public sealed class CSinkMaster
 		bool result = false;
 		try
 		{
-			int num = 0;
+			int nStreaming = 0;
 			if (this.m_iSinkGraph != null)
 			{
-				this.m_iSinkGraph.IsLiveStreaming(out num);
+				this.m_iSinkGraph.IsLiveStreaming(out nStreaming);
 				result = true;
-				bIsStreaming = Convert.ToBoolean(num);
+				bIsStreaming = Convert.ToBoolean(nStreaming);
 			}
 		}
 		catch (Exception)
@@ -411,12 +411,12 @@ public sealed class CSinkMaster
 		bool result = false;
 		try
 		{
-			int num = 0;
+			int nUsed = 0;
 			if (this.m_iSinkGraph != null)
 			{
-				this.m_iSinkGraph.IsDesktopAudioUsed(out num);
+				this.m_iSinkGraph.IsDesktopAudioUsed(out nUsed);
 				result = true;
-				bUsed = Convert.ToBoolean(num);
+				bUsed = Convert.ToBoolean(nUsed);
 			}
 		}
 		catch (Exception)
@@ -735,9 +735,9 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				long value = 0L;
-				this.m_iSinkGraph.GetPipAudioMixrInstance(out value);
-				nPipGraphInstance = new IntPtr(value);
+				long lInstance = 0;
+				this.m_iSinkGraph.GetPipAudioMixrInstance(out lInstance);
+				nPipGraphInstance = new IntPtr(lInstance);
 				result = true;
 			}
 		}
@@ -754,9 +754,9 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				long value = 0L;
-				this.m_iSinkGraph.GetPipVideoMixrInstance(out value);
-				nPipGraphInstance = new IntPtr(value);
+				long lInstance = 0;
+				this.m_iSinkGraph.GetPipVideoMixrInstance(out lInstance);
+				nPipGraphInstance = new IntPtr(lInstance);
 				result = true;
 			}
 		}
@@ -815,12 +815,12 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				AV_CB_SETTING av_CB_SETTING = default(AV_CB_SETTING);
-				av_CB_SETTING.lFunctionPointer = pCallback.ToInt64();
+				AV_CB_SETTING CB_Setting = default(AV_CB_SETTING);
+				CB_Setting.lFunctionPointer = pCallback.ToInt64();
 				// The display name is copied to unmanaged memory as the callback's user parameter.
 				// This buffer is not freed here, and each call allocates a new copy.
-				av_CB_SETTING.lUserParam = Marshal.StringToHGlobalAuto(strDisplayName).ToInt64();
-				this.m_iSinkGraph.SetVideoProcessorCallback(av_CB_SETTING);
+				CB_Setting.lUserParam = Marshal.StringToHGlobalAuto(strDisplayName).ToInt64();
+				this.m_iSinkGraph.SetVideoProcessorCallback(CB_Setting);
 				result = true;
 			}
 		}
@@ -871,8 +871,7 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				int temp = Convert.ToInt32(bFixAudioPtsJump);
-				this.m_iSinkGraph.SetMergeAudioInfo(objAudioData, temp);
+				this.m_iSinkGraph.SetMergeAudioInfo(objAudioData, Convert.ToInt32(bFixAudioPtsJump));
 				result = true;
 			}
 		}
@@ -923,8 +922,7 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				int bIsImage2 = Convert.ToInt32(bIsImage);
-				this.m_iSinkGraph.SetVideoStreamPriority(unStreamID, unPriorityID, bIsImage2);
+				this.m_iSinkGraph.SetVideoStreamPriority(unStreamID, unPriorityID, Convert.ToInt32(bIsImage));
 				result = true;
 			}
 		}
@@ -1045,11 +1043,11 @@ public sealed class CSinkMaster
 		bool result = false;
 		try
 		{
-			int num = 0;
+			int nSupport = 0;
 			if (this.m_iSinkManager != null)
 			{
-				this.m_iSinkManager.QuerySinkFuncSupported(dwParamType, out num);
-				bSupport = Convert.ToBoolean(num);
+				this.m_iSinkManager.QuerySinkFuncSupported(dwParamType, out nSupport);
+				bSupport = Convert.ToBoolean(nSupport);
 				result = true;
 			}
 		}
@@ -1064,11 +1062,11 @@ public sealed class CSinkMaster
 		bool result = false;
 		try
 		{
-			int num = 0;
+			int nMute = 0;
 			if (this.m_iSinkManager != null)
 			{
-				this.m_iSinkManager.GetWaveMute(out num);
-				bEnable = Convert.ToBoolean(num);
+				this.m_iSinkManager.GetWaveMute(out nMute);
+				bEnable = Convert.ToBoolean(nMute);
 				result = true;
 			}
 		}
@@ -1124,10 +1122,9 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				int bEnable2 = Convert.ToInt32(bEnable);
 				// The key color and offset are passed as raw uints; bEnable is converted to 0 or
 				// 1.
-				this.m_iSinkGraph.SetChromaKeyParamByAVerVMR(unStreamID, bEnable2, unTransparency, unKeyColor, unOffset);
+				this.m_iSinkGraph.SetChromaKeyParamByAVerVMR(unStreamID, Convert.ToInt32(bEnable), unTransparency, unKeyColor, unOffset);
 				result = true;
 			}
 		}
@@ -1163,12 +1160,12 @@ public sealed class CSinkMaster
 			{
 				// Converts the managed RECT to the interop tagRECT field by field, because the two
 				// types are distinct structs.
-				tagRECT set_RECT = default(tagRECT);
-				set_RECT.right = rect.Right;
-				set_RECT.left = rect.Left;
-				set_RECT.top = rect.Top;
-				set_RECT.bottom = rect.Bottom;
-				this.m_iSinkGraph.SetCropVideoRectByAVerVMR12(unStreamID, set_RECT, nWidth, nHeight);
+				tagRECT typeRECT = default(tagRECT);
+				typeRECT.right = rect.Right;
+				typeRECT.left = rect.Left;
+				typeRECT.top = rect.Top;
+				typeRECT.bottom = rect.Bottom;
+				this.m_iSinkGraph.SetCropVideoRectByAVerVMR12(unStreamID, typeRECT, nWidth, nHeight);
 				result = true;
 			}
 		}
@@ -1335,7 +1332,7 @@ public sealed class CSinkMaster
 	/// </summary>
 	public uint GetCapImageBufferSize()
 	{
-		uint result = 0U;
+		uint result = 0;
 		try
 		{
 			this.m_iSinkManager.GetCapImageSize(out result);
@@ -1356,19 +1353,19 @@ public sealed class CSinkMaster
 		bool result = false;
 		try
 		{
-			GCHandle gchandle = GCHandle.Alloc(ImgByteArray, GCHandleType.Pinned);
+			GCHandle gch = GCHandle.Alloc(ImgByteArray, GCHandleType.Pinned);
 			try
 			{
-				IntPtr addrOfPinnedObject = gchandle.AddrOfPinnedObject();
-				long pm_ptr = addrOfPinnedObject.ToInt64();
-				this.m_iSinkManager.CapSingleImageBuffer(pm_ptr);
+				IntPtr pBuffer = gch.AddrOfPinnedObject();
+				long lBuffer = pBuffer.ToInt64();
+				this.m_iSinkManager.CapSingleImageBuffer(lBuffer);
 				result = true;
 			}
 			finally
 			{
-				if (gchandle.IsAllocated)
+				if (gch.IsAllocated)
 				{
-					gchandle.Free();
+					gch.Free();
 				}
 			}
 		}
@@ -1407,9 +1404,9 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				int num = -1;
-				this.m_iSinkGraph.IsDiskBufferFullWhenRecording(out num);
-				bIsBufferFull = Convert.ToBoolean(num);
+				int nFull = -1;
+				this.m_iSinkGraph.IsDiskBufferFullWhenRecording(out nFull);
+				bIsBufferFull = Convert.ToBoolean(nFull);
 				result = true;
 			}
 		}
@@ -1450,8 +1447,7 @@ public sealed class CSinkMaster
 		{
 			if (this.m_iSinkGraph != null)
 			{
-				int temp = Convert.ToInt32(bStop);
-				this.m_iSinkGraph.StopVideoRenderPresent(temp);
+				this.m_iSinkGraph.StopVideoRenderPresent(Convert.ToInt32(bStop));
 			}
 			result = true;
 		}
@@ -1465,9 +1461,9 @@ public sealed class CSinkMaster
 	/// Win32 window style bit values: WS_CHILD = 0x40000000 and WS_CLIPCHILDREN = 0x02000000. These
 	/// are mutable statics, and SetParentWindow reads WS_CHILD at call time.
 	/// </summary>
-	public static int WS_CHILD = 1073741824;
+	public static int WS_CHILD = 0x40000000;
 
-	public static int WS_CLIPCHILDREN = 33554432;
+	public static int WS_CLIPCHILDREN = 0x02000000;
 
 	protected ISinkManager m_iSinkManager;
 
