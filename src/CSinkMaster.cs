@@ -178,10 +178,6 @@ public sealed class CSinkMaster
 				{
 					this.m_iSinkGraph.CloseSubGraphRecord(0, (uint)nGraphMode);
 				}
-				else if (nNumberOfStreamEncoder < 1)
-				{
-					this.m_iSinkGraph.CloseSubGraphRecord(0, (uint)nGraphMode);
-				}
 				else
 				{
 					// Example: nNumberOfStreamEncoder = 3 closes encoder indices 0, 1 and 2 for
