@@ -176,7 +176,7 @@ public sealed class CAVerREC_SrcGraphCtrl
             // true only for the RECORDING state.
             ret = true;
 
-            bIsRecord = SBE_RECORDING_STATE.RECORDING == eState ? true : false;
+            bIsRecord = SBE_RECORDING_STATE.RECORDING == eState;
         }
         catch (Exception e) { }
 

@@ -925,7 +925,7 @@ public class CDeviceFeatureParser
                 case DeviceFeature.IS_UVC_DEVICE:
                     // Equals here is an ordinal string comparison, so only the exact text "UVC"
                     // counts; "uvc" or "UVC " gives false.
-                    objRst = (objRst.Equals("UVC") ? true : false);
+                    objRst = objRst.Equals("UVC");
                     break;
 
                 #region 
