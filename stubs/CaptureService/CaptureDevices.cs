@@ -44,7 +44,7 @@ namespace CaptureService
 		/// <summary>
 		/// HRESULT of a call on an object that holds no device (E_UNEXPECTED).
 		/// </summary>
-		private const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
+		public const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
 
 		/// <summary>
 		/// The devices attached now; none when the file does not exist.

@@ -48,7 +48,7 @@ namespace CaptureService
 		{
 			if (m_eState != SBE_RECORDING_STATE.RECORDING)
 			{
-				throw new COMException("No record is running.", unchecked((int)0x8000FFFF));
+				throw new COMException("No record is running.", CaptureDevices.E_UNEXPECTED);
 			}
 			RecordNodes.Add(RecordNode);
 		}
