@@ -1,6 +1,7 @@
 // Stand-in for the capture service's single control of one device: Initialize finds the device of
 // CaptureDevices.json by display name; the running query, the video info, the HDR flag and the
-// HDCP mode answer for it. Members that no job reaches throw NotSupportedException.
+// HDCP mode answer for it. Members that the program and its tests never reach throw
+// NotSupportedException.
 using System;
 using System.Runtime.InteropServices;
 using DorteRo;

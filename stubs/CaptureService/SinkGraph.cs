@@ -1,6 +1,6 @@
 // Stand-in for the capture service's sink graph of one device: Initialize finds the device of
-// CaptureDevices.json by display name, and the running query answers for it. Members that no job
-// reaches throw NotSupportedException.
+// CaptureDevices.json by display name, and the running query answers for it. Members that the
+// program and its tests never reach throw NotSupportedException.
 using System;
 using System.Runtime.InteropServices;
 using GraphManagerLib;

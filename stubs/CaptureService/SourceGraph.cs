@@ -1,5 +1,5 @@
 // Stand-in for the capture service's source graph of one device: Initialize and UnInitialize
-// succeed. Members that no job reaches throw NotSupportedException.
+// succeed. Members that the program and its tests never reach throw NotSupportedException.
 using System;
 using System.Runtime.InteropServices;
 using GraphManagerLib;
