@@ -74,7 +74,7 @@ public class CaptureServiceTests
         dynamic objCtrl = new CAVerREC_SrcGraphCtrl();
         Func<string> fnState = () =>
         {
-            object[] arArg = { Enum.ToObject(tState, 3) };
+            object[] arArg = { Enum.Parse(tState, "FAILED") };
             Assert.True((bool)typeof(CAVerREC_SrcGraphCtrl).GetMethod("GetGraphState").Invoke(objCtrl, arArg));
             return arArg[0].ToString();
         };

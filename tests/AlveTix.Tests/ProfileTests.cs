@@ -13,7 +13,7 @@ public class ProfileTests
         objProfile.bOptimalProfile = true;
         objProfile.nResolutionMode = 1;
         objProfile.strUserBrocastID = "broadcast-1";
-        objProfile.eStreamService = (STREAM_SERVICE)2;
+        objProfile.eStreamService = STREAM_SERVICE.SERVICE_TWITCH;
         objProfile.MultiStreamIDList.Add("1");
         objProfile.AllStreamKeyUrlInfo.GetStreamId = "7";
         objProfile.AllStreamKeyUrlInfo.StreamKeyList.Add("key");
@@ -26,7 +26,7 @@ public class ProfileTests
         Assert.True(objCopy.bOptimalProfile);
         Assert.Equal(1, objCopy.nResolutionMode);
         Assert.Equal("broadcast-1", objCopy.strUserBrocastID);
-        Assert.Equal((STREAM_SERVICE)2, objCopy.eStreamService);
+        Assert.Equal(STREAM_SERVICE.SERVICE_TWITCH, objCopy.eStreamService);
         Assert.Equal("7", objCopy.AllStreamKeyUrlInfo.GetStreamId);
         Assert.Equal(new List<string> { "rtmp://localhost/live" }, objCopy.AllStreamKeyUrlInfo.StreamUrlList);
 
